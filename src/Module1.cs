@@ -57,8 +57,8 @@ internal partial class Module1
 	{
 		using (Rfc2898DeriveBytes rfc2898DeriveBytes = new Rfc2898DeriveBytes(password, salt, iterations))
 		{
-			// Returns 32 bytes (256 bits). Rfc2898DeriveBytes throws if the salt is shorter than 8
-			// bytes or iterations is not positive.
+			// Returns 32 bytes (256 bits). Rfc2898DeriveBytes throws if iterations is not positive;
+			// a salt shorter than 8 bytes is accepted.
 			return rfc2898DeriveBytes.GetBytes(32);
 		}
 	}
@@ -355,7 +355,7 @@ internal partial class Module1
 	[DebuggerStepThrough]
 	internal unsafe static void StoreObject(object value)
 	{
-		bv = 0L;
+		bv = null;
 		ex(value);
 	}
 
