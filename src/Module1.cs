@@ -13,7 +13,7 @@ internal partial class Module1
 	{
 		// The length is cast to int for the conversion call, so anything above int.MaxValue is
 		// rejected here rather than wrapping to a negative count.
-		if (length > 2147483647)
+		if (length > int.MaxValue)
 		{
 			throw new ArgumentOutOfRangeException(ib<string>(3705211851u));
 		}
@@ -66,7 +66,7 @@ internal partial class Module1
 	internal unsafe static ulong GetMaxSize(y5NMfFclceYGJsgDQr1LqYs.i61O6RUacZAJkSSOSSkbqsEzhbxd2gz8TH1IQ02a6r6GE8vWpaC08anPGDlSsNtcm9Cp1Zx6SSFB4dlkJquYZY4* container)
 	{
 		// Every container reports long.MaxValue, whatever it holds.
-		return 9223372036854775807uL;
+		return long.MaxValue;
 	}
 
 	internal static void ThrowUnloadException(Exception first, Exception second)
