@@ -169,7 +169,7 @@ internal partial class Module1
 	internal unsafe static void AssignNameAndRegister(ZxDHjnysGcJuBRYSfcbczN9cdx5yv0mOuPJwkNR5Hnev.aa* scope)
 	{
 		SetHandleText((EgASsUhPG5TMmhUfC8Dskr39rr7LqBjBnQiN_2qDYtSF*)scope, ic<string>(170372431u));
-		RegisterExitHandler(new EventHandler(OnProcessExit));
+		RegisterExitHandler(OnProcessExit);
 	}
 
 	[SecurityCritical]
