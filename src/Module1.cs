@@ -301,17 +301,14 @@ internal partial class Module1
 	{
 		// The holder's first 8 bytes hold the GCHandle value. It must come from AllocateHandle and
 		// must not have been passed to FreeHandle.
-		IntPtr pointer = new IntPtr(*(long*)holder);
-		GCHandle handle = (GCHandle)pointer;
-		return (string)handle.Target;
+		return (string)GCHandle.FromIntPtr(new IntPtr(*(long*)holder)).Target;
 	}
 
 	[SecurityCritical]
 	[DebuggerStepThrough]
 	internal unsafe static EgASsUhPG5TMmhUfC8Dskr39rr7LqBjBnQiN_2qDYtSF* SetHandleText(EgASsUhPG5TMmhUfC8Dskr39rr7LqBjBnQiN_2qDYtSF* holder, string text)
 	{
-		IntPtr pointer = new IntPtr(*(long*)holder);
-		GCHandle handle = (GCHandle)pointer;
+		GCHandle handle = GCHandle.FromIntPtr(new IntPtr(*(long*)holder));
 		handle.Target = text;
 		return holder;
 	}
@@ -320,8 +317,7 @@ internal partial class Module1
 	[DebuggerStepThrough]
 	internal unsafe static void FreeHandle(EgASsUhPG5TMmhUfC8Dskr39rr7LqBjBnQiN_2qDYtSF* holder)
 	{
-		IntPtr pointer = new IntPtr(*(long*)holder);
-		GCHandle handle = (GCHandle)pointer;
+		GCHandle handle = GCHandle.FromIntPtr(new IntPtr(*(long*)holder));
 		// The slot is zeroed after the free, so the holder no longer carries the released handle
 		// value.
 		handle.Free();
@@ -334,8 +330,7 @@ internal partial class Module1
 	{
 		// The handle starts with a null target; SetHandleText fills it later and keeps that string
 		// reachable.
-		IntPtr pointer = (IntPtr)GCHandle.Alloc(null);
-		*(long*)holder = pointer.ToInt64();
+		*(long*)holder = GCHandle.ToIntPtr(GCHandle.Alloc(null)).ToInt64();
 		return holder;
 	}
 
@@ -345,8 +340,7 @@ internal partial class Module1
 	{
 		if (bv != null)
 		{
-			IntPtr pointer = new IntPtr(bv);
-			return GCHandle.FromIntPtr(pointer);
+			return GCHandle.FromIntPtr(new IntPtr(bv));
 		}
 		return null;
 	}
