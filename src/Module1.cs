@@ -235,10 +235,6 @@ internal partial class Module1
 			// so neither is lost.
 			ThrowUnloadException(inner, ex);
 		}
-		catch
-		{
-			ThrowUnloadException(inner, null);
-		}
 	}
 
 	[SecurityCritical]
@@ -285,14 +281,6 @@ internal partial class Module1
 			}
 			// The message is whatever text the holder carries when the failure happens.
 			ThrowLoadException(GetHandleText((EgASsUhPG5TMmhUfC8Dskr39rr7LqBjBnQiN_2qDYtSF*)scope), ex);
-		}
-		catch
-		{
-			if (entered)
-			{
-				Leave(scope, null);
-			}
-			ThrowLoadException(GetHandleText((EgASsUhPG5TMmhUfC8Dskr39rr7LqBjBnQiN_2qDYtSF*)scope), null);
 		}
 	}
 
